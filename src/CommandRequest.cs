@@ -1,6 +1,13 @@
 using System;
 
 namespace MonoTouch.Design {
+	[Serializable]
+	public class CommandRequest {
+		public CommandRequest ()
+		{
+		}
+	}
+
 	/// <summary>
 	/// The generic form adds a typed payload to a command request so it can be serialized along
 	/// with it.
