@@ -63,7 +63,7 @@ namespace MonoTouch.Design {
 		public string ToDescriptionString ()
 		{
 			var sb = new StringBuilder ();
-			sb.Append (DeviceFamilyEx.ToDescriptionString (DeviceFamily));
+			sb.Append (DeviceFamily.ToDescriptionString ());
 			sb.Append (", ");
 			sb.Append (Resolution);
 
