@@ -45,9 +45,7 @@ namespace MonoTouch.Design {
 			get { 
 				var list = new List<SizeF> ();
 				for (int i = 0; i < widths.Count; i++) {
-					var height = heights [i];
-					var width = widths [i];
-					list.Add (new SizeF (width, height));
+					list.Add (new SizeF (widths [i], heights [i]));
 				}
 				return list.ToArray ();
 			}
